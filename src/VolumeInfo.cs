@@ -1,0 +1,5 @@
+public class VolumeInfo
+{
+	public float master;
+	public float sfx;
+}
