@@ -15,7 +15,7 @@ namespace RHUtil
 				// full-screen (0,0,1,1) when the aspect is already between 16:9 and 16:10.
 				if (!isInitialized)
 				{
-					CameraRatio ratio = new CameraRatio(); ratio.DetectTargetRatio();
+					new CameraRatio().DetectTargetRatio();
 				}
 
 				return _ratioRect;
