@@ -76,8 +76,7 @@ namespace RHUtil
 
 		private bool IsIPAD()
 		{
-			bool ret = false;
-			return ret;
+			return false;
 		}
 
 		private Vector2 GetCurrentRatio ()
